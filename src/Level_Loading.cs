@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using admob;
-using SocialPlatforms;
 using System;
 using UnityEngine.Advertisements;
 using UnityEngine.SceneManagement;
