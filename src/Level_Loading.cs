@@ -434,12 +434,10 @@ public class Level_Loading : MonoBehaviour
 
                 lftext.text = " Life is a series of choices between the bad, the good, & the best. Everything depends on how we choose";
                 lctext.text = " A man who wants something will find a way; a man who doesn’t will find an excuse.";
-				// For level 7 the instruction text says 6 targets, but TotalRings is 4 and Update
-				// completes this level at 4 hits.
 				TotalRings = 4;
 				timeLeft = 120;
 				kitnaTime = Level_Loading.timeLeft;
-				InsructionText.text = "* HIT ALL TARGETS (TARGETS = 6 )" + "\n\n* CLEAR LEVEL EFFICIENTLY(MUST 76%)" + "\n\n\n* NOTE:  SAVE TIME , FOR THE SAKE OF MAXIMUM EFFICIENCY." + "\n\n\n" + " \t\t GOOD-LUCK!  ";
+				InsructionText.text = "* HIT ALL TARGETS (TARGETS = 4 )" + "\n\n* CLEAR LEVEL EFFICIENTLY(MUST 76%)" + "\n\n\n* NOTE:  SAVE TIME , FOR THE SAKE OF MAXIMUM EFFICIENCY." + "\n\n\n" + " \t\t GOOD-LUCK!  ";
 				ShootingLEvels [6].SetActive (true);
 
 			}
