@@ -28,7 +28,7 @@ public static class Program
     {
         var w = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
         if (w.Length == 0) return;
-        Console.WriteLine("> " + string.Join(" ", w));
+        Debug.Log("> " + string.Join(" ", w));
         var target = w.Length > 2 && w[0] != "click" ? Find(w[2]) : null;
         switch (w[0])
         {

@@ -61,6 +61,7 @@ public class AutoLOD : MonoBehaviour {
 
         if (coroutine)
         {
+            lodLess = lodMesh1;
             StartCoroutine("Collapse");
         }
         else
@@ -88,6 +89,7 @@ public class AutoLOD : MonoBehaviour {
 
         if (coroutine)
         {
+            lodLess = lodMesh2;
             StartCoroutine("Collapse"); // sposob wykonania w wielowatkowosci - UNityowskim
         }
         else
@@ -100,6 +102,7 @@ public class AutoLOD : MonoBehaviour {
 
     IEnumerator Collapse()
     {
+        CollapseNow(lodLess);
         yield return 0;
     }
 
