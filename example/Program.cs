@@ -15,7 +15,11 @@ public static class Program
     {
         Start();
         string line;
-        while ((line = Console.ReadLine()) != null) Command(line);
+        while ((line = Console.ReadLine()) != null)
+        {
+            try { Command(line); }
+            catch (FormatException) { Console.WriteLine("Not a number in: " + line.Trim()); }
+        }
     }
 
     public static void Start()

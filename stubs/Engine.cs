@@ -89,7 +89,7 @@ namespace UnityEngine
                 if (time >= i.due - 1e-6 && invokes.Remove(i)) Call(i.owner, i.method);
             foreach (var r in routines.ToArray())
                 if (frame >= r.frame && time >= r.until - 1e-6) Resume(r);
-            foreach (var b in Behaviours().ToList()) Call(b, "OnDrawGizmos");
+            foreach (var b in Behaviours().Where(b => b.enabled).ToList()) Call(b, "OnDrawGizmos");
             foreach (var op in loads.ToArray()) op.Advance();
             if (pending >= 0) Load(pending);
         }
