@@ -33,7 +33,7 @@ public static class Program
         var w = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
         if (w.Length == 0) return;
         Debug.Log("> " + string.Join(" ", w));
-        var target = w.Length > 2 && w[0] != "click" ? Find(w[2]) : null;
+        var target = w.Length > 2 && (w[0] == "enter" || w[0] == "exit") ? Find(w[2]) : null;
         switch (w[0])
         {
             case "click" when w.Length > 2: Click(w[1], w[2], w.Skip(3).Select(n => (object)int.Parse(n)).ToArray()); break;
