@@ -329,7 +329,6 @@ namespace UnityEngine
     {
         public static float deltaTime { get; internal set; }
         public static float timeScale { get; set; } = 1f;
-        public static float time => (float)Engine.time;
     }
 
     public static class PlayerPrefs
