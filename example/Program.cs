@@ -86,7 +86,9 @@ public static class Program
     static void Show(GameObject o, string indent)
     {
         var parts = o.GetComponents<Component>().Where(c => !(c is Transform)).Select(Describe);
-        Console.WriteLine(indent + o.name + (o.activeSelf ? "" : " (inactive)") + " [" + string.Join(", ", parts) + "]");
+        var p = o.transform.localPosition;
+        var at = p.x == 0 && p.y == 0 && p.z == 0 ? "" : " at " + o.transform.position;
+        Console.WriteLine(indent + o.name + at + (o.activeSelf ? "" : " (inactive)") + " [" + string.Join(", ", parts) + "]");
         for (int i = 0; i < o.transform.childCount; i++) Show(o.transform.GetChild(i).gameObject, indent + "  ");
     }
 
@@ -99,6 +101,7 @@ public static class Program
             case Image i: s += " fill=" + i.fillAmount; break;
             case Slider v: s += " value=" + v.value; break;
             case Dropdown d: s += " value=" + d.value; break;
+            case AudioSource a: s += " volume=" + a.volume; break;
             case Button b: s += b.interactable ? " interactable" : " not interactable"; break;
             case Animator a: s += string.Concat(a.flags.Select(f => " " + f.Key + "=" + f.Value)); break;
             case MeshFilter f: s += Counts(f); break;

@@ -61,6 +61,7 @@ namespace UnityEngine
             invokes.Clear();
             contacts.Clear();
             loads.Clear();
+            Drawn.Clear();
             Application.loadedLevel = index;
             building = true;
             try { build(); } finally { building = false; }
