@@ -123,7 +123,7 @@ public class Menu : MonoBehaviour {
         // Each banner change first removes "defaultBanner" and then shows a new banner under the
         // same id. This keeps only one banner on screen per placement.
         admob.Admob.Instance().removeBanner("defaultBanner");
-        admob.Admob.Instance().showBannerRelative(admob.AdSize.SmartBanner, admob.AdPosition.BOTTOM_CENTER, 0, "defaultBanner");
+        if (PlayerPrefs.GetInt("ADSUNLOCK") != 1) admob.Admob.Instance().showBannerRelative(admob.AdSize.SmartBanner, admob.AdPosition.BOTTOM_CENTER, 0, "defaultBanner");
 
         SoundOnforPAnel();
 
@@ -148,7 +148,7 @@ public class Menu : MonoBehaviour {
         // The settings panel uses a medium rectangle on the right instead of the bottom smart
         // banner.
         admob.Admob.Instance().removeBanner("defaultBanner");
-        admob.Admob.Instance().showBannerRelative(admob.AdSize.MediumRectangle, admob.AdPosition.MIDDLE_RIGHT, 0, "defaultBanner");
+        if (PlayerPrefs.GetInt("ADSUNLOCK") != 1) admob.Admob.Instance().showBannerRelative(admob.AdSize.MediumRectangle, admob.AdPosition.MIDDLE_RIGHT, 0, "defaultBanner");
 
         // While "Settings" is 1, Update copies the slider values into PlayerPrefs and the audio
         // sources every frame. This flag is the only thing that switches that syncing on, and it
@@ -175,7 +175,7 @@ public class Menu : MonoBehaviour {
     public void OnClickBackFromSetting()
     {
         admob.Admob.Instance().removeBanner("defaultBanner");
-        admob.Admob.Instance().showBannerRelative(admob.AdSize.SmartBanner, admob.AdPosition.BOTTOM_CENTER, 0, "defaultBanner");
+        if (PlayerPrefs.GetInt("ADSUNLOCK") != 1) admob.Admob.Instance().showBannerRelative(admob.AdSize.SmartBanner, admob.AdPosition.BOTTOM_CENTER, 0, "defaultBanner");
 
         // Stops the per-frame volume syncing in Update. The last saved slider values are kept.
         PlayerPrefs.SetInt("Settings", 0);
@@ -217,7 +217,7 @@ public class Menu : MonoBehaviour {
     void Main1toQUIT()
     {
         admob.Admob.Instance().removeBanner("defaultBanner");
-        admob.Admob.Instance().showBannerRelative(admob.AdSize.SmartBanner, admob.AdPosition.TOP_CENTER, 0, "defaultBanner");
+        if (PlayerPrefs.GetInt("ADSUNLOCK") != 1) admob.Admob.Instance().showBannerRelative(admob.AdSize.SmartBanner, admob.AdPosition.TOP_CENTER, 0, "defaultBanner");
 
         SoundOnforPAnel();
 
@@ -228,7 +228,7 @@ public class Menu : MonoBehaviour {
     public void BackFromQUITtoMAin2()
     {
         admob.Admob.Instance().removeBanner("defaultBanner");
-        admob.Admob.Instance().showBannerRelative(admob.AdSize.SmartBanner, admob.AdPosition.BOTTOM_CENTER, 0, "defaultBanner");
+        if (PlayerPrefs.GetInt("ADSUNLOCK") != 1) admob.Admob.Instance().showBannerRelative(admob.AdSize.SmartBanner, admob.AdPosition.BOTTOM_CENTER, 0, "defaultBanner");
 
         ButtonSoundOn();
         QUIT.SetBool("QUIT", false);
@@ -253,7 +253,7 @@ public class Menu : MonoBehaviour {
     public void OnClickPlayButton()
     {
         admob.Admob.Instance().removeBanner("defaultBanner");
-        admob.Admob.Instance().showBannerRelative(admob.AdSize.SmartBanner, admob.AdPosition.BOTTOM_CENTER, 0, "defaultBanner");
+        if (PlayerPrefs.GetInt("ADSUNLOCK") != 1) admob.Admob.Instance().showBannerRelative(admob.AdSize.SmartBanner, admob.AdPosition.BOTTOM_CENTER, 0, "defaultBanner");
 
         ButtonSoundOn();
         // Main1toMAin2 deactivates MainPanel1 after 1.4 s. Its animator is enabled here so it can
@@ -338,7 +338,7 @@ public class Menu : MonoBehaviour {
     void wALKINGlEVELS()
     {
         admob.Admob.Instance().removeBanner("defaultBanner");
-        admob.Admob.Instance().showBannerRelative(admob.AdSize.MediumRectangle, admob.AdPosition.BOTTOM_LEFT, 0, "defaultBanner");
+        if (PlayerPrefs.GetInt("ADSUNLOCK") != 1) admob.Admob.Instance().showBannerRelative(admob.AdSize.MediumRectangle, admob.AdPosition.BOTTOM_LEFT, 0, "defaultBanner");
 
         WalkingLevel.SetBool("WalkingLevel", true);
     }
@@ -346,7 +346,7 @@ public class Menu : MonoBehaviour {
     public void BackFromWalkingLeveltoMAin2()
     {
         admob.Admob.Instance().removeBanner("defaultBanner");
-        admob.Admob.Instance().showBannerRelative(admob.AdSize.SmartBanner, admob.AdPosition.BOTTOM_CENTER, 0, "defaultBanner");
+        if (PlayerPrefs.GetInt("ADSUNLOCK") != 1) admob.Admob.Instance().showBannerRelative(admob.AdSize.SmartBanner, admob.AdPosition.BOTTOM_CENTER, 0, "defaultBanner");
 
 
         // After returning from a level, MainPanel2 may be inactive, so it is switched back on
@@ -407,14 +407,14 @@ public class Menu : MonoBehaviour {
     void SHOOTINGLEVELSSSSSSSS()
     {
         admob.Admob.Instance().removeBanner("defaultBanner");
-        admob.Admob.Instance().showBannerRelative(admob.AdSize.MediumRectangle, admob.AdPosition.BOTTOM_LEFT, 0, "defaultBanner");
+        if (PlayerPrefs.GetInt("ADSUNLOCK") != 1) admob.Admob.Instance().showBannerRelative(admob.AdSize.MediumRectangle, admob.AdPosition.BOTTOM_LEFT, 0, "defaultBanner");
         ShootingLevel.SetBool("ShootingLevel", true);
     }
 
     public void BackFromShootingLeveltoMAin2()
     {
         admob.Admob.Instance().removeBanner("defaultBanner");
-        admob.Admob.Instance().showBannerRelative(admob.AdSize.SmartBanner, admob.AdPosition.BOTTOM_CENTER, 0, "defaultBanner");
+        if (PlayerPrefs.GetInt("ADSUNLOCK") != 1) admob.Admob.Instance().showBannerRelative(admob.AdSize.SmartBanner, admob.AdPosition.BOTTOM_CENTER, 0, "defaultBanner");
         PlayerPrefs.SetInt("Shooting", 0);
         ButtonSoundOn();
         ShootingLevel.SetBool("ShootingLevel", false);
@@ -457,9 +457,9 @@ public class Menu : MonoBehaviour {
         // The load starts before the interstitial is shown. The coroutine first waits 0.5 s before
         // it begins loading.
         StartCoroutine(LoadYourAsyncScene());
-        // A full-screen ad is offered only for levels 4 to 20, and only when one is already
-        // loaded. Levels 1 to 3 never show one.
-        if (Level_No > 3 && Level_No <= 20)
+        // A full-screen ad is offered only for levels 4 to 20, only when one is already loaded and
+        // only while "ADSUNLOCK" is not 1. Levels 1 to 3 never show one.
+        if (Level_No > 3 && Level_No <= 20 && PlayerPrefs.GetInt("ADSUNLOCK") != 1)
         {
             if (admob.Admob.Instance().isInterstitialReady())
             {
@@ -492,12 +492,15 @@ public class Menu : MonoBehaviour {
     {
         admob.Admob.Instance().removeBanner("defaultBanner");
 
-        // "ADSUNLOCK" set to 1 hides the remove-ads offer, and Bannner and LoadingFading then skip
-        // their banners.
+        // "ADSUNLOCK" set to 1 hides the remove-ads offer, and every banner and interstitial of the
+        // menu is then skipped.
         if (PlayerPrefs.GetInt("ADSUNLOCK") == 1)
         {
             RemoveAdds.SetActive(false);
         }
+        // The sliders start at the saved volumes, so an open settings panel saves them back unchanged.
+        MusicSlider.value = PlayerPrefs.GetFloat("MuiscFXValue", MusicSlider.value);
+        FXSlider.value = PlayerPrefs.GetFloat("SoundFXValue", FXSlider.value);
         AtStartLoading();
 
         play = false;
@@ -700,7 +703,7 @@ public class Menu : MonoBehaviour {
             if (PlayerPrefs.GetInt("W") == 1)
             {
                 admob.Admob.Instance().removeBanner("defaultBanner");
-                admob.Admob.Instance().showBannerRelative(admob.AdSize.MediumRectangle, admob.AdPosition.BOTTOM_LEFT, 0, "defaultBanner");
+                if (PlayerPrefs.GetInt("ADSUNLOCK") != 1) admob.Admob.Instance().showBannerRelative(admob.AdSize.MediumRectangle, admob.AdPosition.BOTTOM_LEFT, 0, "defaultBanner");
 
                 WalkingLevel.SetBool("WalkingLevel", true);
                 PlayerPrefs.SetInt("Walk", 1);
@@ -708,7 +711,7 @@ public class Menu : MonoBehaviour {
             else if (PlayerPrefs.GetInt("S") == 1)
             {
                 admob.Admob.Instance().removeBanner("defaultBanner");
-                admob.Admob.Instance().showBannerRelative(admob.AdSize.MediumRectangle, admob.AdPosition.BOTTOM_LEFT, 0, "defaultBanner");
+                if (PlayerPrefs.GetInt("ADSUNLOCK") != 1) admob.Admob.Instance().showBannerRelative(admob.AdSize.MediumRectangle, admob.AdPosition.BOTTOM_LEFT, 0, "defaultBanner");
 
                 ShootingLevel.SetBool("ShootingLevel", true);
                 PlayerPrefs.SetInt("Shooting", 1);
@@ -927,7 +930,7 @@ public class Menu : MonoBehaviour {
     IEnumerator LoadYourAsyncScene()
     {
         admob.Admob.Instance().removeBanner("defaultBanner");
-        admob.Admob.Instance().showBannerRelative(admob.AdSize.MediumRectangle, admob.AdPosition.TOP_RIGHT, 0, "defaultBanner");
+        if (PlayerPrefs.GetInt("ADSUNLOCK") != 1) admob.Admob.Instance().showBannerRelative(admob.AdSize.MediumRectangle, admob.AdPosition.TOP_RIGHT, 0, "defaultBanner");
 
         yield return new WaitForSeconds(.5f);
 

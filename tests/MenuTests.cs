@@ -86,7 +86,7 @@ public class MenuTests
     }
 
     [Fact]
-    public void ChoosingALevelLoadsItsSceneAndOffersAnInterstitialFromLevelFour()
+    public void ChoosingALevelLoadsItsSceneAndOffersAnInterstitialFromLevelFourUnlessAdsAreRemoved()
     {
         using var play = new Play();
         admob.Admob.Instance().loadInterstitial();
@@ -103,6 +103,12 @@ public class MenuTests
         play.Do("load 0", "click Menu OnClickLevelSelection 4");
         Assert.Contains("AdMob: interstitial", play.Log);
         Assert.Equal(4, Menu.Level_No);
+        PlayerPrefs.SetInt("ADSUNLOCK", 1);
+        admob.Admob.Instance().loadInterstitial();
+        int before = play.Log.Length;
+        play.Do("load 0", "wait 4", "click Menu OnClickPlayButton", "click Menu OnClickPlayGame", "click Menu OnClickLevelSelection 5");
+        Assert.DoesNotContain("AdMob: banner", play.Log.Substring(before));
+        Assert.DoesNotContain("AdMob: interstitial", play.Log.Substring(before));
     }
 
     [Fact]
@@ -136,6 +142,9 @@ public class MenuTests
         Assert.True(Play.Get<Button>("ArrowAgaButton").interactable);
         Assert.True(Play.Get<Image>("SettingButton").enabled);
         Assert.False(Play.Active("SETTINGBLACK"));
+        play.Do("load 0", "click Menu OnClickSettingButton", "wait 0.1");
+        Assert.Equal(0.3f, PlayerPrefs.GetFloat("MuiscFXValue"));
+        Assert.Equal(0.6f, Play.Get<AudioSource>("FX[0]").volume);
     }
 
     [Fact]
