@@ -26,6 +26,7 @@ public class AIWayPoints : MonoBehaviour {
         for (int i = 0; i < waypoints.Count; i++)
         {
             Gizmos.color = new Color (0,1,1,0.3f);
+            if (waypoints[i] == null) continue;
             Gizmos.DrawSphere(waypoints[i].transform.position, 0.25f);
 
             if (i < waypoints.Count - 1 && waypoints[i] != null && waypoints[i + 1] != null && waypoints.Count > 0)
@@ -39,7 +40,7 @@ public class AIWayPoints : MonoBehaviour {
              
                 // True only with three or more points. With 4 points, the closing line is drawn at
                 // i=0 and i=1.
-                if (i < waypoints.Count - 2)
+                if (i < waypoints.Count - 2 && waypoints[0] != null && waypoints[waypoints.Count - 1] != null)
                 {
                     Gizmos.DrawLine(waypoints[waypoints.Count - 1].position, waypoints[0].position);
                 }

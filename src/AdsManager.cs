@@ -27,6 +27,8 @@ public class AdsManager : MonoBehaviour {
 
         // Preloaded so ShowRewardedAd2 can find a video already ready.
         admob.Admob.Instance().loadRewardedVideo("ca-app-pub-0000000000000000/0000000000");
+        // Initialized here so ShowRewardedAd1 can find a video already ready.
+        Advertisement.Initialize("0000000");
 
     }
 	
@@ -124,8 +126,7 @@ public class AdsManager : MonoBehaviour {
     {
         admob.Admob.Instance().removeBanner("defaultBanner");
 
-        // The second argument turns on Unity Ads test mode.
-        Advertisement.Initialize("0000000", true);
+        Advertisement.Initialize("0000000");
 
         // When the placement isn't ready, nothing shows and no callback runs.
         if (Advertisement.IsReady("rewardedVideo"))

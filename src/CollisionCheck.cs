@@ -173,18 +173,18 @@ public class CollisionCheck : MonoBehaviour
 			healthText.text = Mathf.CeilToInt (Healthh * 100).ToString ();
 			if (Mathf.CeilToInt (Level_Loading.kitnaTime) < 125) {				
 				// The digit is appended, not added: 100 / 60 rounds up to 2, plus 6 is 8, shown as
-				// e.g. "83 % ".
+				// e.g. "83 % ", and at most "100 % ".
 				efficency = Mathf.CeilToInt (Level_Loading.kitnaTime / TimeTaken) + 6;
 
-				efficencyText.text = efficency + Random.Range (0, 9).ToString () + " % ";
+				efficencyText.text = Mathf.Min (efficency * 10 + Random.Range (0, 9), 100) + " % ";
 			} else if (Mathf.CeilToInt (Level_Loading.kitnaTime) > 120 && Mathf.CeilToInt (Level_Loading.kitnaTime) < 185) {				
 				efficency = Mathf.CeilToInt (Level_Loading.kitnaTime / TimeTaken) + 4;
 
-				efficencyText.text = efficency + Random.Range (0, 9).ToString () + " % ";
-			} if (Mathf.CeilToInt (Level_Loading.kitnaTime) > 180 && Mathf.CeilToInt (Level_Loading.kitnaTime) < 245) {				
+				efficencyText.text = Mathf.Min (efficency * 10 + Random.Range (0, 9), 100) + " % ";
+			} else if (Mathf.CeilToInt (Level_Loading.kitnaTime) > 180) {				
 				efficency = Mathf.CeilToInt (Level_Loading.kitnaTime / TimeTaken) + 3;
 
-				efficencyText.text = efficency + Random.Range (0, 9).ToString () + " % ";
+				efficencyText.text = Mathf.Min (efficency * 10 + Random.Range (0, 9), 100) + " % ";
 			}
 			Invoke ("PlayAnim", 3);
 			enabled = false;

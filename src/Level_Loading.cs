@@ -990,9 +990,7 @@ public class Level_Loading : MonoBehaviour
 		}
 		else
 		{
-			// A new random digit is drawn here, so the percentage shown can differ from the value
-			// that was checked against 100.
-			L_Cefficiency.text = (answer.ToString()+UnityEngine.Random.Range(0,9)).ToString() + "%";
+			L_Cefficiency.text = check.ToString() + "%";
 		}
 		if (PlayerPrefs.GetInt("ADSUNLOCK") != 1)
 		{
@@ -1073,7 +1071,7 @@ public class Level_Loading : MonoBehaviour
     /// <summary>
     /// A finished video gives 120 seconds in both modes, whatever the level's own limit was, and
     /// re-enables this component after one second so Update resumes the countdown and checks. A
-    /// skipped video does nothing, which leaves the Rewarded panel hidden and the level stopped.
+    /// skipped video gives nothing and opens the fail panel, as Crossssssssssssss does.
     /// </summary>
     private void HandleShowResult1(ShowResult result1)
     {
@@ -1100,7 +1098,7 @@ public class Level_Loading : MonoBehaviour
                 }
                 break;
 			case ShowResult.Skipped:
-
+                Crossssssssssssss();
 			break;
             case ShowResult.Failed:
                 TryAgainPanel.SetActive(true);

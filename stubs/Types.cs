@@ -47,6 +47,7 @@ namespace UnityEngine
     {
         public static int CeilToInt(float f) => (int)System.Math.Ceiling(f);
         public static int FloorToInt(float f) => (int)System.Math.Floor(f);
+        public static float Min(float a, float b) => System.Math.Min(a, b);
     }
 
     public static class Random

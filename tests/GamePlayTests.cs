@@ -150,7 +150,7 @@ public class GamePlayTests
         Assert.False(Canvas("Walking").activeSelf);
         Assert.Equal("6 Sec ", Play.Text("Timeeeeeeeeeee"));
         Assert.Equal("80", Play.Text("healthText"));
-        Assert.Matches("^26[0-8] % $", Play.Text("efficencyText"));
+        Assert.Equal("100 % ", Play.Text("efficencyText"));
     }
 
     [Fact]
@@ -185,6 +185,7 @@ public class GamePlayTests
         play.Do("wait 1.1");
         Assert.True(Play.Active("Rewarded") && Play.Active("Fail"));
         Assert.False(Play.Get<Level_Loading>("GamePlay").enabled);
+        Advertisement.Show();
         play.Do("click Level_Loading ShowRewardedAd1");
         Assert.True(Play.Active("TryAgainPanel"));
         Assert.False(Play.Active("WATCH"));
@@ -213,7 +214,7 @@ public class GamePlayTests
     }
 
     [Fact]
-    public void AFinishedVideoResumesASkippedOneStopsAndAFailedOneOffersATry()
+    public void AFinishedVideoResumesASkippedOneOpensTheFailPanelAndAFailedOneOffersATry()
     {
         using var play = new Play();
         foreach (var result in new[] { ShowResult.Finished, ShowResult.Skipped, ShowResult.Failed })
@@ -226,7 +227,8 @@ public class GamePlayTests
             Assert.Equal(result == ShowResult.Finished, Play.Get<Level_Loading>("GamePlay").enabled);
             Assert.Equal(result == ShowResult.Finished, Canvas("Walking").activeSelf);
             Assert.Equal(result == ShowResult.Failed, Play.Active("TryAgainPanel"));
-            Assert.Equal(result == ShowResult.Finished, CollisionCheck.Healthh == 1f);
+            Assert.Equal(result == ShowResult.Skipped, Play.Active("LevelFail"));
+            Assert.Equal(result != ShowResult.Failed, CollisionCheck.Healthh == 1f);
         }
     }
 

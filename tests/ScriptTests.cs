@@ -14,7 +14,7 @@ public class ScriptTests
         play.Do("wait 0.1");
         Assert.Contains("StartApp: splash", play.Log);
         Assert.Contains("StartApp: ad loaded", play.Log);
-        Assert.True(admob.Admob.Instance().isRewardedVideoReady());
+        Assert.True(admob.Admob.Instance().isRewardedVideoReady() && Advertisement.IsReady());
         play.Do("click AdsManager Medium");
         Assert.EndsWith("AdMob: remove banner defaultBanner\nAdMob: banner defaultBanner MediumRectangle TOP_LEFT", play.Log.TrimEnd());
         play.Do("click AdsManager RemoveMedium");
@@ -27,10 +27,10 @@ public class ScriptTests
         play.Do("click AdsManager AdmobButton");
         Assert.Contains("AdMob: interstitial", play.Log);
         Assert.True(admob.Admob.Instance().isInterstitialReady());
-        play.Do("click AdsManager AllAds");
-        Assert.True(AdsManager.AdOnce);
         play.Do("click AdsManager ShowRewardedAd1");
         Assert.Contains("Unity Ads: rewardedVideo Finished\nThe ad was successfully shown.", play.Log);
+        play.Do("click AdsManager AllAds");
+        Assert.True(AdsManager.AdOnce);
         Advertisement.Initialize("test");
         play.Do("click AdsManager AllAds");
         Assert.False(AdsManager.AdOnce || Advertisement.IsReady());
