@@ -42,11 +42,11 @@ public class CollisionCheck : MonoBehaviour
 		}
 		Control [1].SetActive (false);
 		Control [3].SetActive (false);
-		// Index 1 comes back two seconds later via buttonOn11111111.
-		Invoke ("buttonOn11111111", 2);
+		// Index 1 comes back two seconds later via buttonOneOn.
+		Invoke ("buttonOneOn", 2);
 	}
 
-	void buttonOn11111111 ()
+	void buttonOneOn ()
 	{
 		Control [1].SetActive (true);
 	}
@@ -92,7 +92,7 @@ public class CollisionCheck : MonoBehaviour
 		}		
 		if (other.tag == "Crouch") {
 			// The coroutine clears Crouchup after half a second.
-			StartCoroutine (Videooooo ());
+			StartCoroutine (CrouchupOff ());
 			Crouchup = 1;
 			buttonOn ();
 		}
@@ -141,7 +141,7 @@ public class CollisionCheck : MonoBehaviour
 		if (other.tag == "Kanta" && Level_Loading.wait == false) {
 			GameObject.Find ("Canvas").transform.Find ("Damage").gameObject.SetActive (true);
 			Hurting.enabled = true;
-			Invoke ("OFFFFFFFFFFFFF", 3);
+			Invoke ("DamageOff", 3);
 		}
 		if (other.tag == "Complete") {
 			
@@ -193,12 +193,12 @@ public class CollisionCheck : MonoBehaviour
 	void PlayAnim(){
 		GameObject.Find ("Canvas").transform.Find ("LC").GetComponent<Animator> ().enabled = true;
 	}
-	void OFFFFFFFFFFFFF(){
+	void DamageOff(){
 		GameObject.Find ("Canvas").transform.Find ("Damage").gameObject.SetActive (false);
 		Hurting.enabled = false;
 	}
 
-	IEnumerator Videooooo ()
+	IEnumerator CrouchupOff ()
 	{
 		yield return new WaitForSeconds (.5f);
 		Crouchup = 0;
