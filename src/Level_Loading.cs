@@ -47,7 +47,6 @@ public class Level_Loading : MonoBehaviour
 	public static bool wait;
 	public static bool cammovement;
 	public int i,time;
-	private string Temp = string.Empty;
 	private string TiMe = string.Empty;
 	private int MINUTES, SECONDS;
 
@@ -86,7 +85,7 @@ public class Level_Loading : MonoBehaviour
         GameObject.Find("Canvas").transform.Find("LevelStartInstruction").gameObject.SetActive(true);
         wait = false;
 		admob.Admob.Instance().removeBanner("defaultBanner");
-        StartCoroutine(Mouseeeee());
+        StartCoroutine(HideCrosshairs());
         nextlevelflag = 0;
 		kitnaTime = 0.0f;
 		// The 300-second default stays only if neither Walk nor Shooting is 1, or if Level_No is
@@ -678,7 +677,7 @@ public class Level_Loading : MonoBehaviour
 
 	}
 	/// <summary>
-	/// The body only deactivates the "Button" object. pause, OKkkkkkkkkkkkkkkkkkkk and Playgame1
+	/// The body only deactivates the "Button" object. pause, OKkkkkkkkkkkkkkkkkkkk and ClosePause
 	/// all rely on this to hide it after showing it.
 	/// </summary>
 	void Soundoff()
@@ -759,7 +758,7 @@ public class Level_Loading : MonoBehaviour
             admob.Admob.Instance().showBannerRelative(admob.AdSize.MediumRectangle, admob.AdPosition.BOTTOM_LEFT, 0, "defaultBanner");
         }
         GameObject.Find("GamePlay").transform.Find("Button").gameObject.SetActive(true);
-        // Playgame1 calls Soundoff directly, so resuming hides "Button" even before this delayed
+        // ClosePause calls Soundoff directly, so resuming hides "Button" even before this delayed
         // call runs.
         Invoke("Soundoff", 1.0f);
         GameObject.Find("GamePlay").transform.Find("WalkingCanvas").transform.Find("CF2-Canvas").gameObject.SetActive(false);
@@ -772,8 +771,8 @@ public class Level_Loading : MonoBehaviour
 	}
 
 	/// <summary>
-	/// timeScale must be back to 1 before Playgame1, because Playgame1 schedules Hy with Invoke,
-	/// which does not advance while the game is paused.
+	/// timeScale must be back to 1 before ClosePause, because ClosePause schedules CammovementOff
+	/// with Invoke, which does not advance while the game is paused.
 	/// </summary>
 	public void playGame()
 	{
@@ -782,10 +781,10 @@ public class Level_Loading : MonoBehaviour
         GameObject.Find("GamePlay").transform.Find("Button").gameObject.SetActive(true);
         admob.Admob.Instance().removeBanner("defaultBanner");
         Time.timeScale = 1;
-		Playgame1();
+		ClosePause();
 
 	}
-	void Playgame1()
+	void ClosePause()
 	{
         Soundoff();
         if (PlayerPrefs.GetInt("Walk") == 1)
@@ -797,13 +796,13 @@ public class Level_Loading : MonoBehaviour
             GameObject.Find("GamePlay").transform.Find("ShootingCanvas").transform.Find("CF2-Canvas").gameObject.SetActive(true);
         }
         PAusepane.SetActive(false);
-		Invoke("Hy", 1f);
+		Invoke("CammovementOff", 1f);
 	}
 	/// <summary>
 	/// cammovement stays true for one second after resuming, so whatever reads it still sees the
 	/// paused state until the game is running again.
 	/// </summary>
-	void Hy()
+	void CammovementOff()
 	{
             cammovement = false;
 	}
@@ -820,11 +819,11 @@ public class Level_Loading : MonoBehaviour
 		Time.timeScale = 1;
 		JhootaButton.SetActive(false);
 		JhootaButtonLF.SetActive(false);
-		Restart1();
+		ReloadLevel();
 		PlayerPrefs.SetInt("Restart", 1);
 	}
 
-	void Restart1()
+	void ReloadLevel()
 	{
 		SceneManager.LoadScene(Application.loadedLevel);
 	}
@@ -929,8 +928,7 @@ public class Level_Loading : MonoBehaviour
 			TiMe = string.Format(" {0:00}:{1:00}", MINUTES, SECONDS);
 			Time_Text.text = TiMe;
 			Time_Text11.text = TiMe;
-			Temp = count.ToString();
-			Score_Text.text = Temp + "  : "  + TotalRings;
+			Score_Text.text = count + "  : "  + TotalRings;
 		}
 		print(CollisionCheck.Healthh);
 		// This check sits outside the LevelCompleteAnimation block, so a health of zero or less
@@ -1087,14 +1085,14 @@ public class Level_Loading : MonoBehaviour
                     // less, Update fails the level again on the first frame after it is
                     // re-enabled.
                     timeLeft = 120f;
-                    StartCoroutine(Videooooo());
+                    StartCoroutine(ResumeWalkingAfterVideo());
                 }
                 if (PlayerPrefs.GetInt("Shooting") == 1)
                 {
                     GameObject.Find("GamePlay").transform.Find("ShootingCanvas").transform.Find("CF2-Canvas").gameObject.SetActive(true);
-                    StartCoroutine(Videooooo111111());
+                    StartCoroutine(ResumeShootingAfterVideo());
                     timeLeft = 120f;
-                    Invoke("Hy", 1f);
+                    Invoke("CammovementOff", 1f);
                 }
                 break;
 			case ShowResult.Skipped:
@@ -1113,7 +1111,7 @@ public class Level_Loading : MonoBehaviour
     {
         Time.timeScale = 0.0f;
     }
-    private IEnumerator Videooooo111111()
+    private IEnumerator ResumeShootingAfterVideo()
     {
 
         yield return new WaitForSeconds(1);
@@ -1123,7 +1121,7 @@ public class Level_Loading : MonoBehaviour
     /// <summary>
     /// In walking mode, wait stays true for a further five seconds after play resumes.
     /// </summary>
-    private IEnumerator Videooooo()
+    private IEnumerator ResumeWalkingAfterVideo()
     {
 
         yield return new WaitForSeconds(1);
@@ -1138,7 +1136,7 @@ public class Level_Loading : MonoBehaviour
     /// The crosshairs are hidden 0.1 seconds after Awake, after the scene's own objects have
     /// started, so the hide happens later than any activation done in that first moment.
     /// </summary>
-    private IEnumerator Mouseeeee()
+    private IEnumerator HideCrosshairs()
     {
 
         yield return new WaitForSeconds(0.1f);
