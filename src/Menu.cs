@@ -331,11 +331,11 @@ public class Menu : MonoBehaviour {
 
         // The panel sound is set to 1.7 s, slightly after the level list opens at 1.5 s.
         Invoke("SoundOnforPAnel", 1.7f);
-        Invoke("wALKINGlEVELS", 1.5f);
+        Invoke("OpenWalkingLevels", 1.5f);
 
     }
 
-    void wALKINGlEVELS()
+    void OpenWalkingLevels()
     {
         admob.Admob.Instance().removeBanner("defaultBanner");
         if (PlayerPrefs.GetInt("ADSUNLOCK") != 1) admob.Admob.Instance().showBannerRelative(admob.AdSize.MediumRectangle, admob.AdPosition.BOTTOM_LEFT, 0, "defaultBanner");
@@ -401,10 +401,10 @@ public class Menu : MonoBehaviour {
         ModeSelection.SetBool("ModeSelection", false);
 
         Invoke("SoundOnforPAnel", 1.5f);
-        Invoke("SHOOTINGLEVELSSSSSSSS", 1.5f);
+        Invoke("OpenShootingLevels", 1.5f);
     }
 
-    void SHOOTINGLEVELSSSSSSSS()
+    void OpenShootingLevels()
     {
         admob.Admob.Instance().removeBanner("defaultBanner");
         if (PlayerPrefs.GetInt("ADSUNLOCK") != 1) admob.Admob.Instance().showBannerRelative(admob.AdSize.MediumRectangle, admob.AdPosition.BOTTOM_LEFT, 0, "defaultBanner");
@@ -595,7 +595,7 @@ public class Menu : MonoBehaviour {
         DarkMode = 0;
         DefaultMode = 0;
     }
-    void ModeSelectionnnnnnnnnnn()
+    void ModeSelected()
     {
         ButtonSoundOn();
     }
@@ -603,33 +603,33 @@ public class Menu : MonoBehaviour {
     {
         ResetVariablesModes();
         NightMode = 1;
-        ModeSelectionnnnnnnnnnn();
+        ModeSelected();
 
     }
     public void Dark()
     {
         ResetVariablesModes();
         DarkMode = 1;
-        ModeSelectionnnnnnnnnnn();
+        ModeSelected();
     }
     public void Sunny()
     {
         ResetVariablesModes();
         DefaultMode = 1;
-        ModeSelectionnnnnnnnnnn();
+        ModeSelected();
 
     }
     public void Fire()
     {
         ResetVariablesModes();
         FireMode = 1;
-        ModeSelectionnnnnnnnnnn();
+        ModeSelected();
     }
     public void Simplesky()
     {
         ResetVariablesModes();
         SimpleSkyMode = 1;
-        ModeSelectionnnnnnnnnnn();
+        ModeSelected();
     }
 
 
